@@ -14,9 +14,10 @@ public class MainTests
         string[] parts = problem.Split(' ');
         kinds.Add(parts[1]);
         int left = int.Parse(parts[0]), b = int.Parse(parts[2]);
-        int a = parts[1] == "x" ? left : left / b;
-        Assert.True((parts[1] == "x" || left == a * b) && a is >= 1 and <= 12 && b is >= 1 and <= 12, problem);
-        return parts[1] == "x" ? a * b : a;
+        bool times = parts[1] == "x";
+        int a = times ? left : left / b;
+        Assert.True((times || left == a * b) && a is >= 1 and <= 12 && b is >= 1 and <= 12, problem);
+        return times ? a * b : a;
     }
 
     [Fact]

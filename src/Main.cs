@@ -9,10 +9,7 @@ public class Main : MonoBehaviour
     // Toggle variables.
     private bool dark;
     private bool showAnswers = true;
-    /// <summary>
-    /// Starts true so the first press after Start draws a new problem rather than appending an
-    /// answer to the one Start already set; the first answer shows on the second press.
-    /// </summary>
+    // Starts true so the first press reveals the answer to the problem that Start shows.
     private bool answered = true;
     private bool multiplication;
 
